@@ -34,6 +34,7 @@ public class CountdownByUIlabel : MonoBehaviour {
 	private string getTime( float time ){
 		// Runs the action; the time is then negative, so later frames return early.
 		if( time <= 0 ){
+			mTime = -1;
 			if( voidDelegate != null ){
 				voidDelegate();
 			}
